@@ -1,13 +1,20 @@
 namespace TorriRo.WindowsPlugin
 {
-    /// <summary>
-    /// All three calls are empty, so the event name and values are discarded.
-    /// </summary>
     public class AVFlurryWindowsPhone
     {
-        public static void OnApplicationLaunched() { }
-        public static void OnApplicationActivated() { }
+        public static void OnApplicationLaunched()
+        {
+            Utility.DebugLog("EditorLib", "AVFlurryWindowsPhone.OnApplicationLaunched");
+        }
 
-        public static void LogEvent(string eventName, string[] events) { }
+        public static void OnApplicationActivated()
+        {
+            Utility.DebugLog("EditorLib", "AVFlurryWindowsPhone.OnApplicationActivated");
+        }
+
+        public static void LogEvent(string eventName, string[] events)
+        {
+            Utility.DebugLog("EditorLib", "AVFlurryWindowsPhone.LogEvent " + eventName + " " + string.Join(" ", events ?? new string[0]));
+        }
     }
 }

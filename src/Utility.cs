@@ -39,11 +39,11 @@ namespace TorriRo.WindowsPlugin
 		}
 		
 		/// <summary>
-		/// The body is empty, so every DebugLog call, and every method here that only logs, has no
-		/// effect.
+		/// Writes one line, "title: message", to standard output.
 		/// </summary>
 		public static void DebugLog(string title, string message)
 		{
+			Console.WriteLine(title + ": " + message);
 		}
 		
 		private static void AVLogcatResponse(IAsyncResult result)

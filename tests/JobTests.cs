@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using TorriRo.WindowsPlugin;
 using Xunit;
 
@@ -8,6 +9,15 @@ namespace TorriRo.WindowsPlugin.Tests
 {
     public class JobTests
     {
+        static string Logged(Action calls)
+        {
+            TextWriter console = Console.Out;
+            var output = new StringWriter();
+            Console.SetOut(output);
+            try { calls(); } finally { Console.SetOut(console); }
+            return output.ToString();
+        }
+
         [Fact]
         public void FactoryMapsVendorsAndFallsBackToPubCenter()
         {
@@ -43,13 +53,43 @@ namespace TorriRo.WindowsPlugin.Tests
         }
 
         [Fact]
+        public void AnalyticsCallsLogTheirValues()
+        {
+            string log = Logged(() =>
+            {
+                AVFlurryWindowsPhone.OnApplicationLaunched();
+                AVFlurryWindowsPhone.OnApplicationActivated();
+                AVFlurryWindowsPhone.LogEvent("level", new[] { "won", "3" });
+                AVFlurryWindowsPhone.LogEvent("quit", null);
+                AVGoogleAnalytics.LogEvent("shop", "buy", "coins", 5);
+                AVGoogleAnalytics.LogPageView("menu");
+            });
+            Assert.Contains("EditorLib: AVFlurryWindowsPhone.OnApplicationLaunched" + Environment.NewLine, log);
+            Assert.Contains("EditorLib: AVFlurryWindowsPhone.OnApplicationActivated" + Environment.NewLine, log);
+            Assert.Contains("EditorLib: AVFlurryWindowsPhone.LogEvent level won 3" + Environment.NewLine, log);
+            Assert.Contains("EditorLib: AVFlurryWindowsPhone.LogEvent quit", log);
+            Assert.Contains("EditorLib: AVGoogleAnalytics.LogEvent shop buy coins 5" + Environment.NewLine, log);
+            Assert.Contains("EditorLib: AVGoogleAnalytics.LogPageView menu" + Environment.NewLine, log);
+        }
+
+        [Fact]
         public void PurchaseSucceedsAtOnceOnTheOneInstance()
         {
             Assert.Same(AVWP8InAppPurchase.Instance, AVWP8InAppPurchase.Instance);
             string bought = null;
             AVWP8InAppPurchase.Instance.OnInAppPurchaseSuccess = id => bought = id;
-            AVWP8InAppPurchase.Instance.RequestPurchase("coins100");
+            string log = Logged(() =>
+            {
+                AVWP8InAppPurchase.Instance.Initialize("9001");
+                AVWP8InAppPurchase.Instance.UpdateAuthenticationInfo("fb7", "token");
+                AVWP8InAppPurchase.Instance.RequestPurchasePrices();
+                AVWP8InAppPurchase.Instance.RestorePurchases();
+                AVWP8InAppPurchase.Instance.RequestPurchase("coins100");
+            });
             Assert.Equal("coins100", bought);
+            Assert.Equal(string.Join(Environment.NewLine, "EditorLib: AVWP8InAppPurchase.Initialize AppNumber: 9001",
+                "EditorLib: AVWP8InAppPurchase.UpdateAuthenticationInfo fb7", "EditorLib: AVWP8InAppPurchase.RequestPurchasePrices",
+                "EditorLib: AVWP8InAppPurchase.RestorePurchases", "EditorLib: AVWP8InAppPurchase.RequestPurchase coins100", ""), log);
         }
 
         [Fact]
@@ -77,8 +117,17 @@ namespace TorriRo.WindowsPlugin.Tests
         }
 
         [Fact]
-        public void NextSaturdayIsWithinAWeekAtTheSameTimeOfDay()
+        public void NotificationsLogAndNextSaturdayIsWithinAWeekAtTheSameTimeOfDay()
         {
+            string log = Logged(() =>
+            {
+                Notifications.ScheduleLocalNotification("Come back", "Coins wait", 3600);
+                Notifications.SetNotificationDate(DateTime.Now, "image.png");
+                Notifications.SetNotificationCoins("image.png");
+                Notifications.SetNotificationScheduled();
+            });
+            Assert.Equal("EditorLib: Notifications.ScheduleLocalNotification" + Environment.NewLine, log);
+
             DateTime before = DateTime.Now;
             DateTime saturday = Notifications.NextSaturday();
             double days = (saturday - before).TotalDays;
@@ -94,6 +143,28 @@ namespace TorriRo.WindowsPlugin.Tests
             Utility.DispatchAction(() => ran = true);
             Assert.True(ran);
             Utility.DispatchAction(null);
+        }
+
+        [Fact]
+        public void PhoneUtilitiesAndStorePageLog()
+        {
+            string log = Logged(() =>
+            {
+                Utility.OpenEmail("a@b.c", "Hi", "Text");
+                Utility.OpenMarketplaceWithStoreCode("42");
+                Utility.OpenMarketplaceForReview();
+                Utility.ShowMoreGamesInMarketplace();
+                Utility.ShowMessageBox("Cap", "Msg");
+                Utility.ExecuteMainThreadActions();
+                WebBrowserUtility.SetAppStorePage(new WebBrowserUtility.WebBrowser());
+                WebBrowserUtility.PreloadCustomAppStore("77");
+                WebBrowserUtility.ShowCustomAppStore("77", 1.5f);
+                WebBrowserUtility.HideCustomAppStore();
+            });
+            Assert.Equal(string.Join(Environment.NewLine, "EditorLib: OpenEmail", "EditorLib: OpenMarketplaceWithStoreCode 42",
+                "EditorLib: OpenMarketplaceForReview", "EditorLib: ShowMoreGamesInMarketplace", "EditorLib: ShowMessageBox",
+                "EditorLib: WebBrowserUtility.SetAppStorePage", "EditorLib: WebBrowserUtility.PreloadCustomAppStore 77",
+                "EditorLib: WebBrowserUtility.ShowCustomAppStore 77 1.5", "EditorLib: WebBrowserUtility.HideCustomAppStore", ""), log);
         }
     }
 }
