@@ -26,8 +26,8 @@ namespace TorriRo.WindowsPlugin
     }
 
     /// <summary>
-    /// Login placeholder. Callbacks passed to Init, Login, Feed, AppRequest and API are never
-    /// invoked, so code waiting on them does not continue.
+    /// Login placeholder. Init runs its action at once; Login, Feed, AppRequest and API answer
+    /// their callbacks with RequestResponse.Failed.
     /// </summary>
     public class FB
     {
@@ -35,10 +35,12 @@ namespace TorriRo.WindowsPlugin
 
         public static void Init(Action completeAction)
         {
+            Utility.DispatchAction(completeAction);
         }
 
         public static void Login(string permissions, Action<int> completedLoginAction)
         {
+            completedLoginAction((int)RequestResponse.Failed);
         }
 
         /// <summary>
@@ -72,7 +74,8 @@ namespace TorriRo.WindowsPlugin
                                     string linkCaption = "", string linkDescription = "", string picture = "",
                                     Action<int, object> callback = null)
         {
-
+            if (callback != null)
+                callback((int)RequestResponse.Failed, null);
         }
 
         public static void AppRequest(string message,
@@ -80,10 +83,14 @@ namespace TorriRo.WindowsPlugin
             string[] excludeIds = null, int? maxRecipients = null, string data = "",
             string title = "", Action<int, object> callback = null)
         {
+            if (callback != null)
+                callback((int)RequestResponse.Failed, null);
         }
 
         public static void API(string query, int method, Action<int, object> callback = null, Dictionary<string, string> formData = null)
         {
+            if (callback != null)
+                callback((int)RequestResponse.Failed, null);
         }
     }
 }

@@ -117,6 +117,31 @@ namespace TorriRo.WindowsPlugin.Tests
         }
 
         [Fact]
+        public void FacebookInitRunsAndEveryRequestFails()
+        {
+            bool ready = false;
+            FB.Init(() => ready = true);
+            Assert.True(ready);
+            var answers = new System.Collections.Generic.List<int>();
+            FB.Login("email", answers.Add);
+            FB.Feed(link: "https://example.org", callback: (r, o) => { Assert.Null(o); answers.Add(r); });
+            FB.AppRequest("Join me", callback: (r, o) => { Assert.Null(o); answers.Add(r); });
+            FB.API("/me", 0, (r, o) => { Assert.Null(o); answers.Add(r); });
+            Assert.All(answers, r => Assert.Equal((int)RequestResponse.Failed, r));
+            Assert.Equal(4, answers.Count);
+            Assert.False(FB.IsLoggedIn());
+        }
+
+        [Fact]
+        public void FacebookCallsWithoutCallbackReturn()
+        {
+            FB.Feed();
+            FB.AppRequest("Join me");
+            FB.API("/me", 0);
+            FB.Logout();
+        }
+
+        [Fact]
         public void NotificationsLogAndNextSaturdayIsWithinAWeekAtTheSameTimeOfDay()
         {
             string log = Logged(() =>
