@@ -64,12 +64,10 @@ namespace TorriRo.WindowsPlugin.Tests
                 AVGoogleAnalytics.LogEvent("shop", "buy", "coins", 5);
                 AVGoogleAnalytics.LogPageView("menu");
             });
-            Assert.Contains("EditorLib: AVFlurryWindowsPhone.OnApplicationLaunched" + Environment.NewLine, log);
-            Assert.Contains("EditorLib: AVFlurryWindowsPhone.OnApplicationActivated" + Environment.NewLine, log);
-            Assert.Contains("EditorLib: AVFlurryWindowsPhone.LogEvent level won 3" + Environment.NewLine, log);
-            Assert.Contains("EditorLib: AVFlurryWindowsPhone.LogEvent quit", log);
-            Assert.Contains("EditorLib: AVGoogleAnalytics.LogEvent shop buy coins 5" + Environment.NewLine, log);
-            Assert.Contains("EditorLib: AVGoogleAnalytics.LogPageView menu" + Environment.NewLine, log);
+            Assert.Equal(string.Join(Environment.NewLine, "EditorLib: AVFlurryWindowsPhone.OnApplicationLaunched",
+                "EditorLib: AVFlurryWindowsPhone.OnApplicationActivated", "EditorLib: AVFlurryWindowsPhone.LogEvent level won 3",
+                "EditorLib: AVFlurryWindowsPhone.LogEvent quit ", "EditorLib: AVGoogleAnalytics.LogEvent shop buy coins 5",
+                "EditorLib: AVGoogleAnalytics.LogPageView menu", ""), log);
         }
 
         [Fact]
